@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using System.Data;
-using RenlaNexLogMDB;
+using static ET_Learning.RenlaNexLogMDB;
 
 namespace ET_Learning
 {

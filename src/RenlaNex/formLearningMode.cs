@@ -12,7 +12,7 @@ using System.Threading;
 using System.Xml.XPath;
 using System.Reflection;
 
-namespace RenlaNex
+namespace ET_Learning
 {
 	public class formLearningMode : System.Windows.Forms.Form
 	{
@@ -419,7 +419,7 @@ namespace RenlaNex
         /// <summary>
         /// Is a management object with resource files for language selection
         /// </summary>
-        protected ResourceManager res = new ResourceManager("RenlaNex.Text", Assembly.GetExecutingAssembly());
+        protected ResourceManager res = new ResourceManager("ET_Learning.Text", Assembly.GetExecutingAssembly());
         protected GroupBox gbLearningDirection;
         protected GroupBox gbUseWordList;
         protected Label lblWelcome;
