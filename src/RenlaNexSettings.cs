@@ -82,6 +82,19 @@ namespace ET_Learning
 		}
 
 		/// <summary>
+		/// Mono writes a setting that still holds its default value as empty; set again, each
+		/// setting is written with its value.
+		/// </summary>
+		public override void Save()
+		{
+			foreach (SettingsProperty property in this.Properties)
+			{
+				this[property.Name] = this[property.Name];
+			}
+			base.Save();
+		}
+
+		/// <summary>
 		/// Takes the name for the Thai language from the application setting "replaceThai",
 		/// as FormRenlaNexSettings.replaceThai does.
 		/// </summary>
