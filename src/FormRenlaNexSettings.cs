@@ -376,6 +376,8 @@ namespace ET_Learning
 		{
 			try
 			{
+			// Before the first session the log is not yet in the data folder.
+			this._log.checkLogFile();
 			if (newValue > oldValue)
 			{
 				// The statistic always takes the lower threshold first. When raising, that is
