@@ -31,6 +31,7 @@ namespace RenlaNex.Tests
 			}
 			LearningMode.thaiInstallCancelled = true;
 			LearningMode.sessionSettings = new RenlaNexSettings();
+			LearningMode.sessionSettings.Reset();
 		}
 
 		/// <summary>
