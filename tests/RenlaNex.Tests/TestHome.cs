@@ -92,6 +92,10 @@ namespace RenlaNex.Tests
 	public class MessageBoxAnswer
 	{
 		public string Text;
+		/// <summary>
+		/// The message of the box (Mono draws it, so it is no control's text).
+		/// </summary>
+		public string Message;
 		private readonly Timer timer = new Timer { Interval = 50 };
 
 		public MessageBoxAnswer(string button)
@@ -104,6 +108,7 @@ namespace RenlaNex.Tests
 					{
 						timer.Stop();
 						Text = string.Join("\n", form.Controls.Cast<Control>().Select(c => c.Text));
+						Message = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form) as string;
 						foreach (Control control in form.Controls)
 						{
 							if (control is Button && control.Text.Replace("&", "") == button)
