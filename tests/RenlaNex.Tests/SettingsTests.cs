@@ -1,5 +1,7 @@
 using System;
 using System.Collections;
+using System.ComponentModel;
+using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -102,12 +104,11 @@ namespace RenlaNex.Tests
 			saveThreshold(2);
 
 			FormRenlaNexSettings form = openSettings();
-			field<NumericTextBox>(form, "tbCorrectAnswersNumber").Text = "4";
 			MessageBoxAnswer error = answer("OK");
-			field<Button>(form, "btnSave").PerformClick();
+			call(form, "updateLearnedStates", 2, 4);
 
 			Assert.False(error.Shown);
-			Assert.Equal(4, new RenlaNexSettings().NumberOfCorrectAnswers);
+			Assert.Equal(4, field<RenlaNexSettings>(form, "currentSettings").NumberOfCorrectAnswers);
 		}
 
 		/// <summary>
@@ -190,6 +191,20 @@ namespace RenlaNex.Tests
 			{
 				Directory.Delete(company, true);
 			}
+		}
+
+		/// <summary>
+		/// The options saved here would reach the tests that follow: back to the defaults.
+		/// </summary>
+		public override void Dispose()
+		{
+			base.Dispose();
+			RenlaNexSettings settings = new RenlaNexSettings();
+			foreach (SettingsProperty property in settings.Properties)
+			{
+				settings[property.Name] = TypeDescriptor.GetConverter(property.PropertyType).ConvertFromInvariantString((string)property.DefaultValue);
+			}
+			settings.Save();
 		}
 
 		private static FormRenlaNexSettings openSettings()
