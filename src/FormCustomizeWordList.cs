@@ -529,6 +529,7 @@ namespace ET_Learning
                 for (rowCount = 0; rowCount < dataGridVocabulary.Rows.Count; rowCount++)
                 {
                     DataGridViewRow dgvr = dataGridVocabulary.Rows[rowCount];
+                    if (dgvr.IsNewRow) { continue; }
 
                     // Need to sort columns now.
                     SortedList slRow = new SortedList();

@@ -351,6 +351,7 @@ namespace ET_Learning
             {
                 aborted = true;
                 stageFinishedHandling();
+                MyLearningModeWrite.MyRenlaNexLog.deleteSkipped();
 
                 // Only necessary if the statistics window is not cloesed but
                 // another session is startet
@@ -442,6 +443,7 @@ namespace ET_Learning
                     /// the AcceptButton is set to the check button.
                     this.AcceptButton = this.btnCheck;
                     /// bussines logic of the learning mode.
+                    skipped = true;
                     lblQuestion.Text = getQuestionWithHint();
                     chooseInputLanguage();
 

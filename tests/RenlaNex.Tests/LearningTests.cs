@@ -142,16 +142,40 @@ namespace RenlaNex.Tests
 		}
 
 		[Fact]
-		public void QuitDuringAStageEndsItAsAborted()
+		public void QuitDuringAStageEndsItAsAbortedAndDropsItsSkippedAnswers()
 		{
 			installShipped();
 			FormLearningModeWrite form = startSession(10, 3);
 			answerWith(form, mode(form).Answer);
+			field<Button>(form, "btnNext").PerformClick();
+			field<Button>(form, "btnNext").PerformClick();
 			field<Button>(form, "btnQuit").PerformClick();
 
 			Assert.True(form.Visible);
 			Assert.Equal(resource("lblSummaryTitle_stageAborted"), text(form, "lblSummaryTitle"));
 			Assert.Equal("1", text(form, "lblCorrectAtFirstGoCount"));
+			Assert.Equal("1", text(form, "lblSkippedCount"));
+			Assert.Equal(0L, scalar("SELECT COUNT(*) FROM tblLog WHERE ResultID = 2"));
+		}
+
+		[Fact]
+		public void TheFirstQuestionOfAStageAfterOneEndedRightCountsAsSkipped()
+		{
+			installShipped();
+			FormLearningModeWrite form = startSession(10, 3);
+			for (int question = 0; question < 10; question++)
+			{
+				answerWith(form, mode(form).Answer);
+				field<Button>(form, "btnNext").PerformClick();
+			}
+			field<Button>(form, "btnGo").PerformClick();
+			field<Button>(form, "btnNext").PerformClick();
+			answerWith(form, "falsch");
+			field<Button>(form, "btnNext").PerformClick();
+			field<Button>(form, "btnQuit").PerformClick();
+
+			Assert.Equal("3", text(form, "lblTotalCount"));
+			Assert.Equal("2", text(form, "lblSkippedCount"));
 		}
 
 		[Fact]

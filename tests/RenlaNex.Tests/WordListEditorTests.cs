@@ -139,6 +139,7 @@ namespace RenlaNex.Tests
 			Assert.Equal("\"German\"\t\"Thai\"\t\"Remark German\"\t\"Learned\"\t\"Remark Thai\"", lines[0]);
 			Assert.Equal("\"Haus\"\t\"บ้าน\"\t\"das\"\t\"False\"\t\"\"", lines[1]);
 			Assert.Contains("\"danke\"\t\"ขอบคุณ\"\t\"\"\t\"False\"\t\"khop khun\"", lines);
+			Assert.Equal(1 + table.Rows.Count, File.ReadAllLines(path, Encoding.Unicode).Length);
 		}
 
 		[Fact]
