@@ -309,8 +309,8 @@ namespace ET_Learning
                     {
                         if (strRow == null || strRow == "")
                         { continue; }
-                        strColumns = strRow.Trim('\t').Split('\t');
-                        // Tabs at both ends are trimmed first, so "Haus\tHaus2\t\t" counts as 2
+                        strColumns = strRow.TrimEnd('\t').Split('\t');
+                        // Trailing tabs are trimmed first, so "Haus\tHaus2\t\t" counts as 2
                         // columns. Paste is enabled if any row has 2 to 4 columns.
                         if (strColumns.GetUpperBound(0) <= 3 & strColumns.GetLength(0) >= 2) { buttonPasteEnabled = true; }
                     }
@@ -412,7 +412,7 @@ namespace ET_Learning
                     insertChances++;
 
                     // At most 4 columns: studyWord (german), answerWord (thai), german remark, thai remark
-                    strColumns = strRow.Trim('\t').Split('\t');
+                    strColumns = strRow.TrimEnd('\t').Split('\t');
                     // Rows with more than 4 columns count as failures. Rows with fewer than 2
                     // columns also fail below, because both words must be non-empty.
                     if (strColumns.GetUpperBound(0) <= 3)

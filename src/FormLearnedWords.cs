@@ -78,12 +78,13 @@ namespace ET_Learning
                     int learnedColumnWidth = 60;
                     int remarkColumnWidth = 60;
                     this.dataGridLearnedWords.Columns[MyWordList.dataSetVocabulary.tableVocabulary.learnedColumn.ColumnName].Width = learnedColumnWidth;
-                    // Each text column gets half of what remains after the two 60-pixel
-                    // allowances; a 600-pixel grid gives (600 - 60 - 60) / 2 = 240.
+                    // Each word column gets half of what remains after the learned column and one
+                    // remark allowance; a 600-pixel grid gives (600 - 60 - 60) / 2 = 240. Each
+                    // remark column is 60 pixels wide.
                     this.dataGridLearnedWords.Columns[MyWordList.dataSetVocabulary.tableVocabulary.germanColumn.ColumnName].Width = (dataGridWidth - learnedColumnWidth - remarkColumnWidth) / 2;
                     this.dataGridLearnedWords.Columns[MyWordList.dataSetVocabulary.tableVocabulary.thaiColumn.ColumnName].Width = (dataGridWidth - learnedColumnWidth - remarkColumnWidth) / 2;
-                    this.dataGridLearnedWords.Columns[MyWordList.dataSetVocabulary.tableVocabulary.thaiHintColumn.ColumnName].Width = (dataGridWidth - learnedColumnWidth - remarkColumnWidth) / 2;
-                    this.dataGridLearnedWords.Columns[MyWordList.dataSetVocabulary.tableVocabulary.germanHintColumn.ColumnName].Width = (dataGridWidth - learnedColumnWidth - remarkColumnWidth) / 2;
+                    this.dataGridLearnedWords.Columns[MyWordList.dataSetVocabulary.tableVocabulary.thaiHintColumn.ColumnName].Width = remarkColumnWidth;
+                    this.dataGridLearnedWords.Columns[MyWordList.dataSetVocabulary.tableVocabulary.germanHintColumn.ColumnName].Width = remarkColumnWidth;
                     // The designer starts cbCheckAll checked, so the label first offers to uncheck
                     // all.
                     this.cbCheckAll.Text = res.GetString("uncheck_all_learned");

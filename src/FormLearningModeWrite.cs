@@ -603,6 +603,7 @@ namespace ET_Learning
                     // Fills the "{0} {1}" format with the count and the singular or plural text,
                     // for example 3 and the plural phrase.
                     this.lblLearnedWords.Text = count.Equals(1) ? string.Format(this.lblLearnedWords.Text, count.ToString(), this.res.GetString("one_word_learned")) : string.Format(this.lblLearnedWords.Text, count.ToString(), this.res.GetString("multiple_words_learned"));
+                    if (learnedWords != null) { learnedWords.Dispose(); }
                     learnedWords = new FormLearnedWords(MyLearningModeWrite.MyRenlaNexStatistic.getFilter(MyLearningModeWrite.MyRenlaNexStatistic.LearnedWords));
 
                     /// the first session of learning does no have words already

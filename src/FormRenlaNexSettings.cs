@@ -515,7 +515,8 @@ namespace ET_Learning
 			}
 			catch (Exception e)
 			{
-				MessageBox.Show(e.ToString());
+				// updateLearnedStates shows it and keeps the old threshold.
+				throw new Exception(e.Message, e);
 			}
 		}
 		

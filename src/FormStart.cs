@@ -94,7 +94,7 @@ namespace ET_Learning
             // nothing.
             switch (instance)
             {
-                case "write_the_word": fLearningMode = new FormLearningModeWrite(); fLearningMode.ShowDialog(); break;
+                case "write_the_word": fLearningMode = new FormLearningModeWrite(); fLearningMode.ShowDialog(); fLearningMode.Dispose(); break;
 
             }
         }

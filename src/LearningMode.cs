@@ -246,7 +246,7 @@ namespace ET_Learning
                 // is 1.
                 if (TranslationDirection[0].Equals("german"))
                 {
-                    MyRenlaNexLog.writeLog(1, question, answer, 0, userResult);
+                    MyRenlaNexLog.writeLog(learningModeId, question, answer, 0, userResult);
                 }
                 else
                 {

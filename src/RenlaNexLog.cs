@@ -373,11 +373,12 @@ namespace ET_Learning
 			try
 			{
 				int wrongAnswers = 0;
-				DataView myView = this.LogTable.DefaultView;
-				myView.RowFilter = "WordGerman= '" + wordGerman + "' And WordThai= '" + wordThai + "'";
-				myView.Sort = "LogDate DESC, LogTime DESC";
+				// A view of its own: the table's DefaultView is the session view of the statistics.
+				DataView myView = new DataView(this.LogTable);
+				myView.RowFilter = "WordGerman= '" + wordGerman.Replace("'", "''") + "' And WordThai= '" + wordThai.Replace("'", "''") + "'";
+				myView.Sort = "LogDateTime DESC";
 				DataRow[] dr = myView.ToTable().Select();
-				for (DataRow r = dr[wrongAnswers]; wrongAnswers < dr.Length && r["ResultID"].Equals(resultCorrect); wrongAnswers++, r = dr[wrongAnswers])
+				for (; wrongAnswers < dr.Length && dr[wrongAnswers]["ResultID"].Equals(resultCorrect); wrongAnswers++)
 				{
 				}
 				return wrongAnswers;

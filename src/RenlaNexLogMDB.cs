@@ -145,7 +145,7 @@ namespace ET_Learning
 
 
 			OleDbParameter startDateTimeParameter =
-				new OleDbParameter("@StartDateTime", OleDbType.DBDate);
+				new OleDbParameter("@StartDateTime", OleDbType.Date);
 
 			startDateTimeParameter.Value = today;
 
@@ -219,14 +219,15 @@ namespace ET_Learning
 			OleDbCommand selectCommand = new OleDbCommand(queryString, RenlaNexLogMDB.mdb);
 			OleDbDataAdapter dataAdapter = new OleDbDataAdapter();
 
+			// Read before the connection opens: a new stage opens and closes it itself.
+			int stageID = this.StageID;
+
 			try
 			{
 				// open
 				selectCommand.Connection.Open();
 				dataAdapter.SelectCommand = selectCommand;
-				// Reading StageID here runs while the connection is already open, so by this point
-				// a stage must already exist.
-				selectCommand.Parameters.Add("@StageID", OleDbType.Integer).Value = this.StageID;
+				selectCommand.Parameters.Add("@StageID", OleDbType.Integer).Value = stageID;
 
 				// fill dataset (select)
 				dataAdapter.Fill(latestLog,"tblLog");
@@ -886,7 +887,7 @@ namespace ET_Learning
 				OleDbParameter parThai = new OleDbParameter("@wordThai", OleDbType.BSTR);
 				// in access-memo fields are not supported
 
-				OleDbParameter parDateTime = new OleDbParameter("@latestWrongTime", OleDbType.DBDate);
+				OleDbParameter parDateTime = new OleDbParameter("@latestWrongTime", OleDbType.Date);
 
 				parGerman.Value = wordGerman;
 				parThai.Value = wordThai;

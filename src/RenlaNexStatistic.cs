@@ -201,9 +201,9 @@ namespace ET_Learning
 			this._numberCorrectSecond = -1;
 			this._moreThenOneWrong = -1;
 			this._numberNotSolved = -1;
-			// The two update lists are not cleared here, so they keep their cached values after a
-			// reset.
 			this._learnedWords = null;
+			this._learnedWordsToBeUpdated = null;
+			this._unlearnedWordsToBeUpdated = null;
 			this._wordList = null;
 		}
 

@@ -4,7 +4,8 @@
 // the "Data Source" of the connection string names an SQLite file, made by the build from
 // src/RenlaNexLog.sql. Answers come back in Jet's types: whole numbers as Int32, a MAX over a date
 // column as DateTime; "DELETE * FROM" is Jet's "DELETE FROM"; parameters bind by position.
-// The OleDbType of a parameter is kept but not used: SQLite takes the value's own type.
+// SQLite takes a parameter's value in its own type; as with Jet, a DBDate parameter keeps only the
+// date of a DateTime.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -121,7 +122,9 @@ namespace System.Data.OleDb
 			SqliteCommand command = new SqliteCommand(sql, Connection.Sqlite);
 			foreach (OleDbParameter parameter in _parameters.items)
 			{
-				command.Parameters.Add(new SqliteParameter { Value = parameter.Value });
+				object value = parameter.OleDbType == OleDbType.DBDate && parameter.Value is DateTime
+					? (object)((DateTime)parameter.Value).Date : parameter.Value;
+				command.Parameters.Add(new SqliteParameter { Value = value });
 			}
 			return command;
 		}

@@ -822,8 +822,9 @@ namespace ET_Learning
                 editWordList.Disposed += new EventHandler(editWordList_Disposed);
                 editWordList.ShowDialog(this);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
         }
         private void editWordList_Disposed(object sender, EventArgs e)

@@ -262,6 +262,9 @@ namespace RenlaNex.Tests
 			Assert.Equal(1, log.correctAfterNTries(2, "min"));
 			Assert.Equal(4, log.correctAfterNTries(1, "min"));
 			Assert.Equal(2, log.notSolved());
+
+			log.reset();
+			Assert.Equal(0, log.totalNumberOfQuestions());
 		}
 
 		[Fact]
