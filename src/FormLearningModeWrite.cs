@@ -29,7 +29,7 @@ namespace ET_Learning
         private bool thaiInstalled = false;
 
         private Font lblQuestionFont;
-        private Font tbAnwerFont;
+        private Font tbAnswerFont;
         private Font lblSolutionFont;
 
         private bool learningStarted = false;
@@ -382,7 +382,7 @@ namespace ET_Learning
             lblQuestionFont = lblQuestion.Font;
             // Kept before setFonts replaces them, so switching direction back restores the fonts
             // from the designer.
-            tbAnwerFont = tbAnswer.Font;
+            tbAnswerFont = tbAnswer.Font;
             lblSolutionFont = lblSolution.Font;
         }
         /// <summary>
@@ -539,7 +539,7 @@ namespace ET_Learning
             else
             {
                 lblQuestion.Font = ThaiFont;
-                tbAnswer.Font = tbAnwerFont;
+                tbAnswer.Font = tbAnswerFont;
                 lblSolution.Font = lblSolutionFont;
             }
         }

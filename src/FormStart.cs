@@ -12,7 +12,7 @@ namespace ET_Learning
         System.Resources.ResourceManager res = new System.Resources.ResourceManager("ET_Learning.LearningModesList",
                                                                   System.Reflection.Assembly.GetExecutingAssembly());
 
-        System.Resources.ResourceManager res1 = new System.Resources.ResourceManager("ET_Learning.Text",
+        System.Resources.ResourceManager textRes = new System.Resources.ResourceManager("ET_Learning.Text",
                                                                   System.Reflection.Assembly.GetExecutingAssembly());
         private string _dataSourceFolder = LearningMode.DataSourceFolder;
 
@@ -55,7 +55,7 @@ namespace ET_Learning
 
             //Control Button
             float lModeButtonSize = 100/mCount;
-            lblWelcomeText.Text = mCount > 1 ? res1.GetString("multiple_modes_lbl") : res1.GetString("single_mode_lbl");
+            lblWelcomeText.Text = mCount > 1 ? textRes.GetString("multiple_modes_lbl") : textRes.GetString("single_mode_lbl");
             this.tlpLearningModes.RowCount = mCount;
             this.tlpLearningModes.RowStyles.Clear();
             this.tlpLearningModes.RowStyles.Add(new RowStyle(SizeType.Percent, lModeButtonSize));

@@ -25,7 +25,7 @@ namespace ET_Learning
 		/// <summary>
 		/// Correct answers after exactly ("exact") or at least ("min") the given number of wrong ones.
 		/// </summary>
-		int correctAfterNTries(int wrongAngswers, string mode);
+		int correctAfterNTries(int wrongAnswers, string mode);
 
 		int notSolved();
 

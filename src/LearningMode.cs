@@ -277,29 +277,29 @@ namespace ET_Learning
                     sessionSettings.Upgraded = false;
                     sessionSettings.Save();
 
-                    string uat = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), settingsFolderName);
-                    DirectoryInfo uad = new DirectoryInfo(uat);
+                    string settingsPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), settingsFolderName);
+                    DirectoryInfo settingsFolder = new DirectoryInfo(settingsPath);
 
-                    if (uad.Exists)
+                    if (settingsFolder.Exists)
                     {
-                        string an = System.Reflection.Assembly.GetExecutingAssembly().ManifestModule.Name;
-                        System.Collections.SortedList s = new System.Collections.SortedList();
-                        DirectoryInfo[] ds = uad.GetDirectories();
-                        foreach (DirectoryInfo di in ds)
+                        string moduleName = System.Reflection.Assembly.GetExecutingAssembly().ManifestModule.Name;
+                        System.Collections.SortedList versionFolders = new System.Collections.SortedList();
+                        DirectoryInfo[] folders = settingsFolder.GetDirectories();
+                        foreach (DirectoryInfo di in folders)
                         {
                             // Only folders whose names start with this module's name, ignoring
                             // case, count as settings folders of installed versions.
-                            if (di.Name.ToLower().StartsWith(an.ToLower()))
+                            if (di.Name.ToLower().StartsWith(moduleName.ToLower()))
                             {
                                 // SortedList orders these folders by creation time, so the last
                                 // entry is the newest and the one before it the previous install.
-                                s.Add(di.CreationTime, di.FullName);
+                                versionFolders.Add(di.CreationTime, di.FullName);
                             }
                         }
                         // With fewer than two matching folders these lookups throw, and the empty
                         // catch below skips the copy.
-                        DirectoryInfo latest = new DirectoryInfo(s.GetByIndex(s.Count - 1).ToString());
-                        DirectoryInfo previous = new DirectoryInfo(s.GetByIndex(s.Count - 2).ToString());
+                        DirectoryInfo latest = new DirectoryInfo(versionFolders.GetByIndex(versionFolders.Count - 1).ToString());
+                        DirectoryInfo previous = new DirectoryInfo(versionFolders.GetByIndex(versionFolders.Count - 2).ToString());
                         foreach (DirectoryInfo dir in previous.GetDirectories())
                         {
                             string targetPath = latest.CreateSubdirectory(dir.Name).FullName;

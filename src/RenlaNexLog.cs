@@ -193,8 +193,7 @@ namespace ET_Learning
 				string filter = "ResultID = '" + evaluateResultInt.ToString() + "'";
 				// Counts rows in the current session with that result. The caller treats -1 as an
 				// error.
-				int res = Convert.ToInt32(this.LatestStageView.ToTable().Compute("Count(StageID)", filter));
-				return res;
+				return Convert.ToInt32(this.LatestStageView.ToTable().Compute("Count(StageID)", filter));
 			}
 			catch (Exception e)
 			{
@@ -218,20 +217,20 @@ namespace ET_Learning
 
 		/// <summary>
 		/// Counts correct answers that are the first correct one for their word pair in the session
-		/// and have a matching number of earlier wrong answers. "exact" needs exactly wrongAngswers
+		/// and have a matching number of earlier wrong answers. "exact" needs exactly wrongAnswers
 		/// earlier wrong answers, "min" needs at least that many, and any other mode gives 0. With
 		/// wrong, wrong, correct: exact 2 counts it, min 2 counts it, exact 1 does not.
 		/// </summary>
-		public int correctAfterNTries(int wrongAngswers, string mode)
+		public int correctAfterNTries(int wrongAnswers, string mode)
 		{
 			try
 			{
 				int questionsInTotal = 0;
 				DataTable _latestStageTable = this.LatestStageView.ToTable();
-				DataRow[] dr1 = _latestStageTable.Select("ResultID = '" + RenlaNexLog.resultCorrect + "'");
-				for (int i = 0; i < dr1.Length; i++)
+				DataRow[] correctRows = _latestStageTable.Select("ResultID = '" + RenlaNexLog.resultCorrect + "'");
+				for (int i = 0; i < correctRows.Length; i++)
 				{
-					DataRow r = dr1[i];
+					DataRow r = correctRows[i];
 					// Single quotes are doubled so that words containing an apostrophe still give
 					// a valid filter expression.
 					string wordGerman = r["WordGerman"].ToString().Replace("'", "''");
@@ -250,13 +249,13 @@ namespace ET_Learning
 						switch (mode)
 						{
 							case "exact":
-								if (numberOfWrongAnswers.Equals(wrongAngswers))
+								if (numberOfWrongAnswers.Equals(wrongAnswers))
 								{
 									questionsInTotal++;
 								}
 								break;
 							case "min":
-								if (numberOfWrongAnswers >= wrongAngswers)
+								if (numberOfWrongAnswers >= wrongAnswers)
 								{
 									questionsInTotal++;
 								}
@@ -294,11 +293,11 @@ namespace ET_Learning
 					string wordGerman = r["WordGerman"].ToString().Replace("'", "''");
 					string wordThai = r["WordThai"].ToString().Replace("'", "''");
 					string logDateTime = r["LogDateTime"].ToString();
-					string filter1 = "(ResultID = '" + resultWrong + "' OR ResultID = '" + resultSkipped +  "') AND WordGerman = '" + wordGerman + "' AND WordThai = '" + wordThai + "' AND LogDateTime < '" + logDateTime + "'";
-					int numberOfIncorrectAnswersBefore = Convert.ToInt32(latestStageTable.Compute("Count(StageID)", filter1));
+					string filterIncorrectBefore = "(ResultID = '" + resultWrong + "' OR ResultID = '" + resultSkipped +  "') AND WordGerman = '" + wordGerman + "' AND WordThai = '" + wordThai + "' AND LogDateTime < '" + logDateTime + "'";
+					int numberOfIncorrectAnswersBefore = Convert.ToInt32(latestStageTable.Compute("Count(StageID)", filterIncorrectBefore));
 					bool existsIncorrectAnswersBefore = !numberOfIncorrectAnswersBefore.Equals(0);
-					string filter2 = "ResultID = '" + resultCorrect + "' AND WordGerman = '" + wordGerman + "' AND WordThai = '" + wordThai + "'";
-					bool existsCorrectAnswer = !Convert.ToInt32(latestStageTable.Compute("Count(StageID)", filter2)).Equals(0);
+					string filterCorrect = "ResultID = '" + resultCorrect + "' AND WordGerman = '" + wordGerman + "' AND WordThai = '" + wordThai + "'";
+					bool existsCorrectAnswer = !Convert.ToInt32(latestStageTable.Compute("Count(StageID)", filterCorrect)).Equals(0);
 					if (!existsCorrectAnswer && !existsIncorrectAnswersBefore)
 					{
 						notSolved++;
@@ -372,16 +371,16 @@ namespace ET_Learning
 		{
 			try
 			{
-				int wrongAnswers = 0;
+				int correctAnswers = 0;
 				// A view of its own: the table's DefaultView is the session view of the statistics.
 				DataView myView = new DataView(this.LogTable);
 				myView.RowFilter = "WordGerman= '" + wordGerman.Replace("'", "''") + "' And WordThai= '" + wordThai.Replace("'", "''") + "'";
 				myView.Sort = "LogDateTime DESC";
 				DataRow[] dr = myView.ToTable().Select();
-				for (; wrongAnswers < dr.Length && dr[wrongAnswers]["ResultID"].Equals(resultCorrect); wrongAnswers++)
+				for (; correctAnswers < dr.Length && dr[correctAnswers]["ResultID"].Equals(resultCorrect); correctAnswers++)
 				{
 				}
-				return wrongAnswers;
+				return correctAnswers;
 			}
 			catch(Exception e)
 			{

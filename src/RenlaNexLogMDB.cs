@@ -136,12 +136,12 @@ namespace ET_Learning
 			DateTime today = DateTime.Now;
 
 			// query
-			string queryString1 = "INSERT INTO tblStage(StartDateTime) VALUES (@StartDateTime)";
+			string insertQueryString = "INSERT INTO tblStage(StartDateTime) VALUES (@StartDateTime)";
 
 			// query
-			string queryString2 = "SELECT MAX(StageID) FROM tblStage";
+			string selectQueryString = "SELECT MAX(StageID) FROM tblStage";
 
-			OleDbCommand insertCommand = new OleDbCommand(queryString1, RenlaNexLogMDB.mdb);
+			OleDbCommand insertCommand = new OleDbCommand(insertQueryString, RenlaNexLogMDB.mdb);
 
 
 			OleDbParameter startDateTimeParameter =
@@ -154,7 +154,7 @@ namespace ET_Learning
 
 
 			// select command
-			OleDbCommand selectCommand = new OleDbCommand(queryString2, RenlaNexLogMDB.mdb);
+			OleDbCommand selectCommand = new OleDbCommand(selectQueryString, RenlaNexLogMDB.mdb);
 			OleDbDataAdapter dataAdapter = new OleDbDataAdapter();
 
 			// fill dataset (select)
@@ -420,10 +420,10 @@ namespace ET_Learning
 		/// <summary>
 		/// Select Count(*) on all rows of tblLog (with respect to the current stageId and the given criteria)
 		/// </summary>
-		/// <param name="wrongAngswers">Takes the number of wrong answers in the current stage as int.</param>
+		/// <param name="wrongAnswers">Takes the number of wrong answers in the current stage as int.</param>
 		/// <param name="mode">Takes the type of comparison: exact or min to wrongAnswers as string.</param>
 		/// <returns>Number of matching rows in tblLog.</returns>
-		public int correctAfterNTries(int wrongAngswers, string mode)
+		public int correctAfterNTries(int wrongAnswers, string mode)
 		{
 			Exception err = null;
 			int rowCount = 0;
@@ -432,27 +432,27 @@ namespace ET_Learning
 				// All counting works on the cached rows of the current stage only.
 				DataTable log = this.LatestStageLog.Tables["tblLog"];
 				// loop through all correct answers and look at the earlier answers for the same word
-				foreach(DataRow theWrongLogEntry in log.Select("ResultID = '" + RenlaNexLogMDB.resultCorrect + "'"))
+				foreach(DataRow theCorrectLogEntry in log.Select("ResultID = '" + RenlaNexLogMDB.resultCorrect + "'"))
 				{
-					string wordGerman = theWrongLogEntry["WordGerman"].ToString();
-					string wordThai = theWrongLogEntry["WordThai"].ToString();
+					string wordGerman = theCorrectLogEntry["WordGerman"].ToString();
+					string wordThai = theCorrectLogEntry["WordThai"].ToString();
 					// Each correct answer is compared only with the answers to the same
 					// German/Thai pair that came before it.
-					string latestWrongDateTime = theWrongLogEntry["LogDateTime"].ToString();
+					string correctDateTime = theCorrectLogEntry["LogDateTime"].ToString();
 
 					// select all rows where same word-thai/german had a wrong Answer earlier and evaluate them
 					
 					string filterWrongWord = "ResultID = '" + RenlaNexLogMDB.resultWrong + "'"
 						+ " AND WordGerman = '" + wordGerman.Replace("'", "''")
 						+ "' AND WordThai = '" + wordThai.Replace("'", "''")
-						+ "' AND LogDateTime < '" + latestWrongDateTime + "'";
+						+ "' AND LogDateTime < '" + correctDateTime + "'";
 
 					// select all rows where same word-thai/german has a correct Answer earlier and evaluate them
 					
 					string filterCorrectWordEarlier = "ResultID = '" + RenlaNexLogMDB.resultCorrect + "'"
 						+ " AND WordGerman = '" + wordGerman.Replace("'", "''")
 						+ "' AND WordThai = '" + wordThai.Replace("'", "''")
-						+ "' AND LogDateTime < '" + latestWrongDateTime + "'";
+						+ "' AND LogDateTime < '" + correctDateTime + "'";
 
 					int earlierWrongSameWord = Convert.ToInt32(log.Compute
 																	(
@@ -465,20 +465,20 @@ namespace ET_Learning
 					// correct answer is not counted. For example, wrong, wrong, correct gives 1
 					// for (2, "exact"), but wrong, correct, wrong, correct counts only the first
 					// correct answer.
-					bool wrongOnTheWay = !Convert.ToInt32(log.Compute
+					bool correctEarlier = !Convert.ToInt32(log.Compute
 																(
 																"Count(StageID)",
 																filterCorrectWordEarlier
 																)
 															).Equals(0);
-					if (!wrongOnTheWay)
+					if (!correctEarlier)
 					{
 						// Any mode other than "exact" or "min" counts nothing.
 						switch(mode)
 						{
 							case "exact":
 								// simple case -> earlier there was anticipated number of wrong answers
-								if (earlierWrongSameWord == wrongAngswers)
+								if (earlierWrongSameWord == wrongAnswers)
 								{
 									// count the number of correct answers after anticipated number wrong answers
 									rowCount++;
@@ -486,7 +486,7 @@ namespace ET_Learning
 								break;
 							case "min":
 								// of interest for the > case
-								if (earlierWrongSameWord >= wrongAngswers)
+								if (earlierWrongSameWord >= wrongAnswers)
 								{
 									// count the number of correct answers after anticipated number of wrong answers
 									rowCount++;
@@ -703,7 +703,7 @@ namespace ET_Learning
 				// loop through these results
 				for(int l=0;l<theLogEntries.Length;l++)
 				{
-					DataRow theLogEntry = (DataRow) theLogEntries[l];
+					DataRow theLogEntry = theLogEntries[l];
 					string wordGerman = theLogEntry["WordGerman"].ToString();
 					string wordThai = theLogEntry["WordThai"].ToString();
 					// Only correct answers of this stage are looked at, so a word answered
@@ -960,10 +960,8 @@ namespace ET_Learning
 				// this one can be a null, if there was no error!
 				object latestWrongAnswer = dataAdapter.SelectCommand.ExecuteScalar();
 
-				string stringTst = latestWrongAnswer.ToString();
-
 				// With no wrong answer MAX gives DBNull, whose text is empty.
-				if (!stringTst.Equals(""))
+				if (!latestWrongAnswer.ToString().Equals(""))
 				{
 					latestWrongDateTime = (DateTime) latestWrongAnswer;
 				}

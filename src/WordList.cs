@@ -54,50 +54,50 @@ namespace ET_Learning
 		/// </summary>
 		public static bool installWortList(string productName)
 		{
-			string appDataProductPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), productName);
-			string vocClPath = Path.Combine(appDataProductPath, _dataSourceFileName);
-			string logPath = Path.Combine(appDataProductPath, "RenlaNexLog.mdb");
-			bool Install = false;
+			string productPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), productName);
+			string wordListPath = Path.Combine(productPath, _dataSourceFileName);
+			string logPath = Path.Combine(productPath, RenlaNexLogMDB._dataSourceFileName);
+			bool install = false;
 			
-			if (!Directory.Exists(appDataProductPath))
+			if (!Directory.Exists(productPath))
 				{
-					Directory.CreateDirectory(appDataProductPath);
+					Directory.CreateDirectory(productPath);
 				}
-			if (File.Exists(vocClPath))
+			if (File.Exists(wordListPath))
 			{
 				try
 				{
 					dataSetVocabulary dataSetVocabulary = new dataSetVocabulary();
-					dataSetVocabulary.ReadXml(vocClPath);
+					dataSetVocabulary.ReadXml(wordListPath);
 
 					// An existing file with no vocabulary rows is treated the same as a missing
 					// file.
 					if (dataSetVocabulary.tableVocabulary.Rows.Count == 0)
 					{
-						Install = true;
+						install = true;
 					}
 				}
 				catch
 				{
-					Install = true;
+					install = true;
 				}
 			}
 			else
 			{
 				foreach (string formerProductName in WordList.formerProductNames)
 				{
-					string appDataProductPath2 = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), formerProductName);
-					string vocClPath2 = Path.Combine(appDataProductPath2, _dataSourceFileName);
-					string logPath2 = Path.Combine(appDataProductPath2, "RenlaNexLog.mdb");
+					string formerProductPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), formerProductName);
+					string formerWordListPath = Path.Combine(formerProductPath, _dataSourceFileName);
+					string formerLogPath = Path.Combine(formerProductPath, RenlaNexLogMDB._dataSourceFileName);
 
 					// The first former product that has a word list wins. Its log is copied along
 					// with it if present, and no later names are tried.
-					if (File.Exists(vocClPath2))
+					if (File.Exists(formerWordListPath))
 					{
-						File.Copy(vocClPath2, vocClPath, true);
-						if (File.Exists(logPath2))
+						File.Copy(formerWordListPath, wordListPath, true);
+						if (File.Exists(formerLogPath))
 						{
-							File.Copy(logPath2, logPath, true);
+							File.Copy(formerLogPath, logPath, true);
 							break;
 						}
 						else
@@ -108,13 +108,13 @@ namespace ET_Learning
 					}
 				}
 				// This is still true when no former folder held a list.
-				if (!File.Exists(vocClPath))
+				if (!File.Exists(wordListPath))
 				{
-					Install = true;
+					install = true;
 				}
 			}
 
-			return !Install;
+			return !install;
 		}
 	}
 }

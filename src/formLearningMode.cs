@@ -124,7 +124,7 @@ namespace ET_Learning
 			this.cbNumberOfQuestions.Name = "cbNumberOfQuestions";
 			this.cbNumberOfQuestions.Sorted = true;
 			this.toolTip1.SetToolTip(this.cbNumberOfQuestions, resources.GetString("cbNumberOfQuestions.ToolTip"));
-			this.cbNumberOfQuestions.Click += new System.EventHandler(this.pnlHeaderCotrols_Click);
+			this.cbNumberOfQuestions.Click += new System.EventHandler(this.pnlHeaderControls_Click);
 			// 
 			// rbSameWordList
 			// 
@@ -133,7 +133,7 @@ namespace ET_Learning
 			this.rbSameWordList.Tag = "same_list";
 			this.toolTip1.SetToolTip(this.rbSameWordList, resources.GetString("rbSameWordList.ToolTip"));
 			this.rbSameWordList.UseVisualStyleBackColor = true;
-			this.rbSameWordList.Click += new System.EventHandler(this.pnlHeaderCotrols_Click);
+			this.rbSameWordList.Click += new System.EventHandler(this.pnlHeaderControls_Click);
 			this.rbSameWordList.CheckedChanged += new System.EventHandler(this.rbSameWordList_CheckedChanged);
 			// 
 			// rbNewWordList
@@ -145,7 +145,7 @@ namespace ET_Learning
 			this.rbNewWordList.Tag = "new_list";
 			this.toolTip1.SetToolTip(this.rbNewWordList, resources.GetString("rbNewWordList.ToolTip"));
 			this.rbNewWordList.UseVisualStyleBackColor = true;
-			this.rbNewWordList.Click += new System.EventHandler(this.pnlHeaderCotrols_Click);
+			this.rbNewWordList.Click += new System.EventHandler(this.pnlHeaderControls_Click);
 			// 
 			// btnGo
 			// 
@@ -283,7 +283,7 @@ namespace ET_Learning
 			this.rbThaiGerman.Tag = "thai_german";
 			this.toolTip1.SetToolTip(this.rbThaiGerman, resources.GetString("rbThaiGerman.ToolTip"));
 			this.rbThaiGerman.UseVisualStyleBackColor = true;
-			this.rbThaiGerman.Click += new System.EventHandler(this.pnlHeaderCotrols_Click);
+			this.rbThaiGerman.Click += new System.EventHandler(this.pnlHeaderControls_Click);
 			// 
 			// rbGermanThai
 			// 
@@ -294,7 +294,7 @@ namespace ET_Learning
 			this.rbGermanThai.Tag = "german_thai";
 			this.toolTip1.SetToolTip(this.rbGermanThai, resources.GetString("rbGermanThai.ToolTip"));
 			this.rbGermanThai.UseVisualStyleBackColor = true;
-			this.rbGermanThai.Click += new System.EventHandler(this.pnlHeaderCotrols_Click);
+			this.rbGermanThai.Click += new System.EventHandler(this.pnlHeaderControls_Click);
 			// 
 			// pnlBottom
 			// 
@@ -647,7 +647,7 @@ namespace ET_Learning
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void pnlHeaderCotrols_Click(object sender, EventArgs e)
+        private void pnlHeaderControls_Click(object sender, EventArgs e)
         {
             // While statistics are shown the center panel stays enabled, so its buttons remain
             // usable. Otherwise any header change disables it until Go is pressed.
