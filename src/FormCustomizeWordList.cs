@@ -179,16 +179,13 @@ namespace ET_Learning
             // new row does not first show a data error.
             if (this.ActiveControl != btnCancel)
             {
-                // This instance is never thrown; it only supplies the type to compare against. The
-                // match is exact, so subclasses are not handled.
-                Exception exc = new System.Data.NoNullAllowedException();
-
                 string errorMessage = e.Exception.Message;
                 string errorCaption = this.res.GetString("data_error_caption");
                 MessageBox.Show(errorMessage, errorCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 // If error in typed in cell caused by a NoNullAllowedException, change current cell to the first one (german/thai) that is still empty:
-                if (e.Exception.GetType().Equals(exc.GetType()))
+                // The match is exact, so subclasses are not handled.
+                if (e.Exception.GetType().Equals(typeof(System.Data.NoNullAllowedException)))
                 {
                     // DBNull.ToString() returns an empty string, so an unfilled cell compares
                     // equal to "".
@@ -297,8 +294,7 @@ namespace ET_Learning
                 // data, but the rows are read from the Unicode text form, split on tabs.
                 if (clipboardData.GetDataPresent(DataFormats.CommaSeparatedValue))
                 {
-                    object o = clipboardData.GetData(DataFormats.UnicodeText);
-                    string strRecords = o.ToString();
+                    string strRecords = clipboardData.GetData(DataFormats.UnicodeText).ToString();
                     // Environment.NewLine has no regex metacharacters, so this is a plain split on
                     // line breaks; a trailing break yields an empty last entry, which is skipped
                     // below.
@@ -333,8 +329,7 @@ namespace ET_Learning
 
             if (saveFileDialogBtnExport.ShowDialog() == DialogResult.OK)
             {
-                string FileName = saveFileDialogBtnExport.FileName;
-                this.exportToCSV(FileName);
+                this.exportToCSV(saveFileDialogBtnExport.FileName);
             }
         }
 
@@ -397,8 +392,7 @@ namespace ET_Learning
 
             if (clipboardData.GetDataPresent(DataFormats.CommaSeparatedValue))
             {
-                object o = clipboardData.GetData(DataFormats.UnicodeText);
-                string strRecords = o.ToString();
+                string strRecords = clipboardData.GetData(DataFormats.UnicodeText).ToString();
                 string[] strRows = Regex.Split(strRecords, System.Environment.NewLine);
                 int failures = 0;
                 int insertChances = 0;
@@ -519,7 +513,7 @@ namespace ET_Learning
                 foreach (DictionaryEntry de in slHeaderIndex)
                 {
                     // Header entries are enclosed in '"' and separated by tabs
-                    sw.Write("\"" + @de.Value + "\"");
+                    sw.Write("\"" + de.Value + "\"");
                     if (slCounter++ < slHeaderIndex.Count - 1) { sw.Write("\t"); }
                 }
                 sw.Write(sw.NewLine);
@@ -544,7 +538,7 @@ namespace ET_Learning
                     slCounter = 0;
                     foreach (DictionaryEntry de in slRow)
                     {
-                        string strCellEntry = @de.Value + "";
+                        string strCellEntry = de.Value + "";
 
                         // Cell entries are enclosed in '"', so any '"' inside an entry is doubled ('""').
                         if (!string.IsNullOrEmpty(strCellEntry))

@@ -162,7 +162,7 @@ namespace ET_Learning
                                 // Logged with the question and answer still current, before the
                                 // reset below asks the next word; moving this after
                                 // getQuestionWithHint would log the wrong pair.
-                                MyLearningModeWrite.logThis(1, MyLearningModeWrite.Question, MyLearningModeWrite.Answer, "skipped");
+                                MyLearningModeWrite.logThis(LearningModeWrite.learningModeId, MyLearningModeWrite.Question, MyLearningModeWrite.Answer, "skipped");
                             }
 
                             break;
@@ -188,7 +188,7 @@ namespace ET_Learning
                     /// gets skipped
                     if (skipped)
                     {
-                        MyLearningModeWrite.logThis(1, MyLearningModeWrite.Question, MyLearningModeWrite.Answer, "skipped");
+                        MyLearningModeWrite.logThis(LearningModeWrite.learningModeId, MyLearningModeWrite.Question, MyLearningModeWrite.Answer, "skipped");
                     }
 
                     // The statistics are shown before skipped entries are removed, and resetLog
@@ -239,7 +239,7 @@ namespace ET_Learning
 
                     /// Logging for summary purposes
                     MyLearningModeWrite.logThis(
-                        1,
+                        LearningModeWrite.learningModeId,
                         MyLearningModeWrite.Question,
                         MyLearningModeWrite.Answer,
                         "correct");
@@ -261,7 +261,7 @@ namespace ET_Learning
 
                     /// Logging for summary statistics
                     MyLearningModeWrite.logThis(
-                        1,
+                        LearningModeWrite.learningModeId,
                         MyLearningModeWrite.Question,
                         MyLearningModeWrite.Answer,
                         "wrong");

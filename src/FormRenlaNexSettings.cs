@@ -83,7 +83,7 @@ namespace ET_Learning
             // example, min 12 and max 17 give 12, 14, 16.
             while (fontSize <= fontSizeMax)
             {
-                this.cbThaiFontSize.Items.Add(fontSize).ToString();
+                this.cbThaiFontSize.Items.Add(fontSize);
                 fontSize += 2;
             }
 
@@ -493,8 +493,6 @@ namespace ET_Learning
 			
 		        this._wordList = new WordList();
 			    this._wordList.loadWordList();
-			    DataView dv_single_word = new DataView(_wordList.dataSetVocabulary.tableVocabulary, filter, "", DataViewRowState.CurrentRows);
-			    
 				// Each matching row is toggled, not set to a fixed value, so the filter must match
 				// only the words whose state is to flip.
 				foreach (DataRow row in this._wordList.dataSetVocabulary.tableVocabulary.Select(filter))

@@ -542,7 +542,7 @@ namespace ET_Learning
                 tsMenuItemTempOptions.Visible = false;
                 msItemOptions.Visible = true;
                 // Thai font usend in practice and input
-                float thaiFontSize = (float)Convert.ToSingle(LearningMode.sessionSettings.ThaiFontSize.ToString());
+                float thaiFontSize = LearningMode.sessionSettings.ThaiFontSize;
                 _thaiFont = new Font("Microsoft Sans Serif", thaiFontSize);
                 // set the original column names
                 MyLearningMode.TranslationDirection = TranslationDirection;
@@ -576,7 +576,7 @@ namespace ET_Learning
         private void btnGo_Click(object sender, EventArgs e)
         {
             // Thai font usend in practice and input
-            float thaiFontSize = (float)Convert.ToSingle(LearningMode.sessionSettings.ThaiFontSize.ToString());
+            float thaiFontSize = LearningMode.sessionSettings.ThaiFontSize;
             _thaiFont = new Font("Microsoft Sans Serif", thaiFontSize);
             // set the original column names back
             MyLearningMode.resetColumnNames();
@@ -653,7 +653,7 @@ namespace ET_Learning
             // usable. Otherwise any header change disables it until Go is pressed.
             if (pnlCenter.Enabled && !displayStatistics)
             {
-                pnlCenter.Enabled = false; ;
+                pnlCenter.Enabled = false;
             }
             if (!btnGo.Enabled)
             {

@@ -12,7 +12,7 @@ using Xunit;
 namespace RenlaNex.Tests
 {
 	/// <summary>
-	/// Settings (jobs 8, 9, 10, 11, 17): FormRenlaNexSettings, RenlaNexSettings and the log rules
+	/// Settings: FormRenlaNexSettings, RenlaNexSettings and the log rules
 	/// the threshold change rests on.
 	/// </summary>
 	public class SettingsTests : TestHome
